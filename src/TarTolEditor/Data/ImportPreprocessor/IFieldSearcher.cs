@@ -1,0 +1,10 @@
+using XRite.Localization;
+using XRite.Utility;
+
+namespace TarTolEditor.Data.ImportPreprocessor
+{
+	public interface IFieldSearcher : IScanProcessor
+	{
+		bool Found(string node);
+	}
+}

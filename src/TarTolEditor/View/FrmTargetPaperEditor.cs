@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using ATSIICore;
+using ATSIICore.Help;
+using ATSIICore.Targets;
+using ATSIICore.UI;
+using ATSIICore.UI.Targets;
+using Handheld;
+using XRite.ColorEnumerations;
+using XRite.UI.Scalable.Form;
+using XRite.UI.TigerStudio;
+using XRite.UI.TigerStudio.Buttons;
+using XRite.Utility;
+namespace TarTolEditor.View
+{
+	public class FrmTargetPaperEditor : FrmTemplate, ITargetPaperEditorView, IWin32Window, IKeyCallThrough
+	{
+		private IContainer components;
+
+		private BtnActionHighlighted _btnSave;
+
+		private BtnAction _btnCancel;
+
+		private PnlPaperEditor _pnlTargetEditor;
+
+		public FrmTargetPaperEditor()
+		{
+			InitializeComponent();
+			base.HelpVisible = true;
+			base.InfoVisible = false;
+			base.CloseVisible = false;
+			var helpEvent = ATSIICore.Help.HelpHelper.CreateHelpEventWithOutApplicationName(GetType(), this, "TarTolEditor\\TE_Editor_Paper.htm");
+			base.HelpAction += new Action(helpEvent.DisplayHelpDialog);
+			AdjustFormToUsersResolution();
+		}
+
+		public void SetTargetPaper(TargetPaper targetPaper, IList<DeviceMeasurementCondition> supportedMeasurementConditions)
+		{
+			SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new MethodInvoker(delegate
+			{
+				_pnlTargetEditor.SetTargetInk(targetPaper, supportedMeasurementConditions);
+			}));
+		}
+
+		public void SetFilterEditable(bool isFilterEditable)
+		{
+			SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new MethodInvoker(delegate
+			{
+				_pnlTargetEditor.SetFilterEditable(isFilterEditable);
+			}));
+		}
+
+		public void SetDensityVisibleControls(bool isDensityOnly)
+		{
+			SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new MethodInvoker(delegate
+			{
+				_pnlTargetEditor.SetDensityVisibleControls(isDensityOnly);
+			}));
+		}
+
+		public void UpdateTargetFromHandheldData(IList<HandheldData> handheldDatas)
+		{
+			SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new MethodInvoker(delegate
+			{
+				_pnlTargetEditor.UpdateLABValues(handheldDatas);
+			}));
+		}
+
+		public void SetOKButtonText(string text)
+		{
+			SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new MethodInvoker(delegate
+			{
+				_btnSave.Text = text;
+			}));
+		}
+
+		public void SetEditableTarTols(bool allowLabChange, List<EAttributeType> editableTargetTypes, List<EAttributeType> editableActionToleranceTypes, List<EAttributeType> editableControlToleranceTypes)
+		{
+			SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new MethodInvoker(delegate
+			{
+				_pnlTargetEditor.SetEditableTarTols(editableTargetTypes, editableActionToleranceTypes, editableControlToleranceTypes);
+			}));
+		}
+
+		private void OnCancelClicked(object sender, EventArgs e)
+		{
+			base.DialogResult = DialogResult.Cancel;
+			Close();
+		}
+
+		private void OnSaveClicked(object sender, EventArgs e)
+		{
+			base.DialogResult = DialogResult.OK;
+			Close();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TarTolEditor.View.FrmTargetPaperEditor));
+			this._btnSave = new XRite.UI.TigerStudio.Buttons.BtnActionHighlighted();
+			this._btnCancel = new XRite.UI.TigerStudio.Buttons.BtnAction();
+			this._pnlTargetEditor = new ATSIICore.UI.Targets.PnlPaperEditor();
+			this.SuspendLayout();
+			// 
+			// _btnSave
+			// 
+			resources.ApplyResources(this._btnSave, "_btnSave");
+			this._btnSave.BackColor = System.Drawing.Color.White;
+			this._btnSave.ForeColor = System.Drawing.Color.White;
+			this._btnSave.Icon = null;
+			this._btnSave.IconLocation = new System.Drawing.Point(0, 0);
+			this._btnSave.IconSize = new System.Drawing.Size(0, 0);
+			this._btnSave.InActive = false;
+			this._btnSave.Name = "_btnSave";
+			this._btnSave.Selected = false;
+			this._btnSave.TextVerticalCentered = true;
+			this._btnSave.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+			this._btnSave.XRiteFontSize = XRite.UI.EFontSize.Font12Bold;
+			this._btnSave.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
+			this._btnSave.XRiteFontType = XRite.UI.EFontType.TahomaCyrillic;
+			this._btnSave.Click += new System.EventHandler(this.OnSaveClicked);
+			// 
+			// _btnCancel
+			// 
+			resources.ApplyResources(this._btnCancel, "_btnCancel");
+			this._btnCancel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(204)))), ((int)(((byte)(210)))));
+			this._btnCancel.ForeColor = System.Drawing.Color.White;
+			this._btnCancel.Icon = null;
+			this._btnCancel.IconLocation = new System.Drawing.Point(0, 0);
+			this._btnCancel.IconSize = new System.Drawing.Size(0, 0);
+			this._btnCancel.InActive = false;
+			this._btnCancel.Name = "_btnCancel";
+			this._btnCancel.Selected = false;
+			this._btnCancel.TextVerticalCentered = true;
+			this._btnCancel.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+			this._btnCancel.XRiteFontSize = XRite.UI.EFontSize.Font12Bold;
+			this._btnCancel.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
+			this._btnCancel.XRiteFontType = XRite.UI.EFontType.TahomaCyrillic;
+			this._btnCancel.Click += new System.EventHandler(this.OnCancelClicked);
+			// 
+			// _pnlTargetEditor
+			// 
+			resources.ApplyResources(this._pnlTargetEditor, "_pnlTargetEditor");
+			this._pnlTargetEditor.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(204)))), ((int)(((byte)(210)))));
+			this._pnlTargetEditor.BackGroundImageSelected = null;
+			this._pnlTargetEditor.BackGroundImageUnSelected = null;
+			this._pnlTargetEditor.Name = "_pnlTargetEditor";
+			this._pnlTargetEditor.Selected = false;
+			// 
+			// FrmTargetPaperEditor
+			// 
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+			this.CenterPanelVisible = true;
+			resources.ApplyResources(this, "$this");
+			this.Controls.Add(this._pnlTargetEditor);
+			this.Controls.Add(this._btnSave);
+			this.Controls.Add(this._btnCancel);
+			this.Name = "FrmTargetPaperEditor";
+			this.Controls.SetChildIndex(this._btnCancel, 0);
+			this.Controls.SetChildIndex(this._btnSave, 0);
+			this.Controls.SetChildIndex(this._pnlTargetEditor, 0);
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+
+		DialogResult ITargetPaperEditorView.ShowDialog()
+		{
+			return ShowDialog();
+		}
+	}
+}
