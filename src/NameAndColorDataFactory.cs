@@ -5,6 +5,7 @@ using Handheld;
 using System;
 using TarTolEditor.Data;
 using TarTolEditor.UI;
+using TarTolEditor.View;
 using XRite.Utility.Application;
 
 namespace TarTolEditor

@@ -103,7 +103,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
 
 			Expect.Call(fieldSearcherMock.Found("_colorimetricMeasurementCondition")).Return(false);
 			Expect.Call(document.CreateElement("_colorimetricMeasurementCondition")).Return(xmlE);
-			xmlE.InnerText = "M0";
+			xmlE.InnerText = "M1__D65__NoPol";
 			item.PrependChild(xmlE);
 			Expect.Call(fieldSearcherMock.Found("_densitometricMeasurementCondition")).Return(true);
 
@@ -139,7 +139,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
 
 			Expect.Call(fieldSearcherMock.Found("_densitometricMeasurementCondition")).Return(false);
 			Expect.Call(document.CreateElement("_densitometricMeasurementCondition")).Return(xmlE);
-			xmlE.InnerText = "M0";
+			xmlE.InnerText = "M1__D65__NoPol";
 
 			item.PrependChild(xmlE);
 
@@ -167,7 +167,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
 
 			Expect.Call(fieldSearcherMock.Found("_densitometricMeasurementCondition")).Return(false);
 			Expect.Call(document.CreateElement("_densitometricMeasurementCondition")).Return(xmlE);
-			xmlE.InnerText = "M3Polarized";
+			xmlE.InnerText = "M2__NoPol";
 
 			item.PrependChild(xmlE);
 
@@ -195,7 +195,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
 
 			Expect.Call(fieldSearcherMock.Found("_densitometricMeasurementCondition")).Return(false);
 			Expect.Call(document.CreateElement("_densitometricMeasurementCondition")).Return(xmlE);
-			xmlE.InnerText = "M0";
+			xmlE.InnerText = "M1__D65__NoPol";
 
 			item.PrependChild(xmlE);
 
@@ -224,7 +224,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
 
 			Expect.Call(fieldSearcherMock.Found("_densitometricMeasurementCondition")).Return(false);
 			Expect.Call(document.CreateElement("_densitometricMeasurementCondition")).Return(xmlE);
-			xmlE.InnerText = "M0";
+			xmlE.InnerText = "M1__D65__NoPol";
 			item.PrependChild(xmlE);
 
 			Expect.Call(fieldSearcherMock.Found("_calSpaceType")).Return(true);
@@ -262,7 +262,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
 			Expect.Call(fieldSearcherMock.Found("_calSpaceType")).Return(false);
 
 			Expect.Call(document.CreateElement("_calSpaceType")).Return(xmlE);
-			xmlE.InnerText = "UNKNOWN";
+			xmlE.InnerText = "NONE";
 			item.PrependChild(xmlE);
 
 
@@ -302,7 +302,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
 			Expect.Call(fieldSearcherMock.Found("_calSpaceType")).Return(false);
 
 			Expect.Call(document.CreateElement("_calSpaceType")).Return(xmlE);
-			xmlE.InnerText = "UNKNOWN";
+			xmlE.InnerText = "NONE";
 			item.PrependChild(xmlE);
 
 
@@ -342,7 +342,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
 			Expect.Call(fieldSearcherMock.Found("_calSpaceType")).Return(false);
 
 			Expect.Call(document.CreateElement("_calSpaceType")).Return(xmlE);
-			xmlE.InnerText = "UNKNOWN";
+			xmlE.InnerText = "NONE";
 			item.PrependChild(xmlE);
 
 

@@ -1,4 +1,4 @@
-using AlraLio.Localization;
+using XRite.Localization;
 
 namespace TarTolEditor
 {

@@ -5,18 +5,18 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ATSIICore;
-using AlraLio.Containers;
-using AlraLio.UI.TigerStudio.ListBox;
-using AlraLio.Utility;
+using XRite.Containers;
+using XRite.UI.TigerStudio.ListBox;
+using XRite.Utility;
 
 namespace TarTolEditor.UI
 {
-  public class PnlTarTolLibrary : AlraLio.UI.Scalable.Control.ScalablePanel, LibraryUI.ILibraryUserControl
+  public class PnlTarTolLibrary : XRite.UI.Scalable.Control.ScalablePanel, LibraryUI.ILibraryUserControl
   {
     #region Data
 
-    private AlraLio.UI.TigerStudio.ListBox.ScalableListBox _lstBoxLibrary;
-    private AlraLio.UI.TigerStudio.ListBox.ScalableListBox _lstBoxTargets;
+    private XRite.UI.TigerStudio.ListBox.ScalableListBox _lstBoxLibrary;
+    private XRite.UI.TigerStudio.ListBox.ScalableListBox _lstBoxTargets;
     private readonly IList<ListBoxItem> _listBoxLibraryItems = new List<ListBoxItem>();
     private readonly IList<ListBoxItem> _listBoxTargetItems = new List<ListBoxItem>();
     public delegate void LibrarySelectedEventHandler(int index);
@@ -48,8 +48,8 @@ namespace TarTolEditor.UI
     {
         System.ComponentModel.ComponentResourceManager resources =
             new System.ComponentModel.ComponentResourceManager(typeof(PnlTarTolLibrary));
-        this._lstBoxLibrary = new AlraLio.UI.TigerStudio.ListBox.ScalableListBox();
-        this._lstBoxTargets = new AlraLio.UI.TigerStudio.ListBox.ScalableListBox();
+        this._lstBoxLibrary = new XRite.UI.TigerStudio.ListBox.ScalableListBox();
+        this._lstBoxTargets = new XRite.UI.TigerStudio.ListBox.ScalableListBox();
         base.SuspendLayout();
         // 
         // _lstBoxLibrary
@@ -64,7 +64,7 @@ namespace TarTolEditor.UI
         this._lstBoxLibrary.Name = "_lstBoxLibrary";
         this._lstBoxLibrary.Selected = false;
         this._lstBoxLibrary.ListBoxItemClicked +=
-            new System.Action<AlraLio.UI.TigerStudio.ListBox.ListBoxItem>(this.ListboxLibraryItemSelected);
+            new System.Action<XRite.UI.TigerStudio.ListBox.ListBoxItem>(this.ListboxLibraryItemSelected);
         // 
         // _lstBoxTargets
         // 
@@ -78,7 +78,7 @@ namespace TarTolEditor.UI
         this._lstBoxTargets.Name = "_lstBoxTargets";
         this._lstBoxTargets.Selected = false;
         this._lstBoxTargets.ListBoxItemClicked +=
-            new System.Action<AlraLio.UI.TigerStudio.ListBox.ListBoxItem>(this.ListboxTargetItemSelected);
+            new System.Action<XRite.UI.TigerStudio.ListBox.ListBoxItem>(this.ListboxTargetItemSelected);
        //
         // PnlTarTolLibrary
         //

@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using AlraLio.UI.TigerStudio;
-using AlraLio.UI.TigerStudio.Buttons;
+using XRite.UI.TigerStudio;
+using XRite.UI.TigerStudio.Buttons;
 using ATSIICore;
 using ATSIICore.Targets;
 using ATSIICore.UI.Targets;
-using AlraLio.ColorEnumerations;
+using XRite.ColorEnumerations;
 using ATSIICore.Help;
-using AlraLio.Utility;
+using XRite.Utility;
 
 namespace TarTolEditor.View
 {
@@ -105,8 +105,8 @@ namespace TarTolEditor.View
     {
       System.ComponentModel.ComponentResourceManager resources =
           new System.ComponentModel.ComponentResourceManager(typeof(FrmTarget3ColorOverprintEditor));
-      this._btnSave = new AlraLio.UI.TigerStudio.Buttons.BtnActionHighlighted();
-      this._btnCancel = new AlraLio.UI.TigerStudio.Buttons.BtnAction();
+      this._btnSave = new XRite.UI.TigerStudio.Buttons.BtnActionHighlighted();
+      this._btnCancel = new XRite.UI.TigerStudio.Buttons.BtnAction();
       this._pnlTargetEditor = new ATSIICore.UI.Targets.Pnl3ColorOverprintEditor();
       this.SuspendLayout();
       // 
@@ -126,9 +126,9 @@ namespace TarTolEditor.View
           ((int)(((byte)(255)))),
           ((int)(((byte)(0)))),
           ((int)(((byte)(0)))));
-      this._btnSave.AlraLioFontSize = AlraLio.UI.EFontSize.Medium;
-      this._btnSave.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
-      this._btnSave.AlraLioFontType = AlraLio.UI.EFontType.Normal;
+      this._btnSave.XRiteFontSize = XRite.UI.EFontSize.Medium;
+      this._btnSave.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
+      this._btnSave.XRiteFontType = XRite.UI.EFontType.Normal;
       this._btnSave.Click += new System.EventHandler(this.OnSaveClicked);
       // 
       // _btnCancel
@@ -150,9 +150,9 @@ namespace TarTolEditor.View
           ((int)(((byte)(255)))),
           ((int)(((byte)(0)))),
           ((int)(((byte)(0)))));
-      this._btnCancel.AlraLioFontSize = AlraLio.UI.EFontSize.Medium;
-      this._btnCancel.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
-      this._btnCancel.AlraLioFontType = AlraLio.UI.EFontType.Normal;
+      this._btnCancel.XRiteFontSize = XRite.UI.EFontSize.Medium;
+      this._btnCancel.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
+      this._btnCancel.XRiteFontType = XRite.UI.EFontType.Normal;
       this._btnCancel.Click += new System.EventHandler(this.OnCancelClicked);
       // 
       // _pnlTargetEditor

@@ -8,7 +8,7 @@ using TarTolEditor.View;
 using LibraryUI;
 using ATSIICore.Measurement.Capricorn;
 using ATSIICore.Util;
-using AlraLio.ColorEnumerations;
+using XRite.ColorEnumerations;
 using ATSIICore;
 
 namespace TarTolEditor.Test
@@ -76,7 +76,7 @@ namespace TarTolEditor.Test
 
             _target = new NameAndColorDataFactory(_connection, _eventHelper, _factory,
                 _colorDataHelperMock, _opticsTypeMock, _ats2IniFileMock, _instrumentOptionsMock, _measurementOptionsMock,
-                _currentSystemCalTypeMock, _currentMeasurementConditionHolderMock, AlraLio.Utility.Application.EApplicationType.APPTYPE_ATS2_REFLECTION);
+                _currentSystemCalTypeMock, _currentMeasurementConditionHolderMock, XRite.Utility.Application.EApplicationType.APPTYPE_ATS2_REFLECTION);
         }
 
         #endregion

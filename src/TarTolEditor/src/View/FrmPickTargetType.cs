@@ -4,10 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using ATSIICore.Help;
 using TarTolEditor.UI;
-using AlraLio.Localization;
-using AlraLio.UI.Scalable.Control;
-using AlraLio.UI.TigerStudio;
-using AlraLio.UI.TigerStudio.ListBox;
+using XRite.Localization;
+using XRite.UI.Scalable.Control;
+using XRite.UI.TigerStudio;
+using XRite.UI.TigerStudio.ListBox;
 
 namespace TarTolEditor.View
 {

@@ -9,16 +9,16 @@ using ATSIICore.Targets;
 using ATSIICore.UI;
 using ATSIICore.UI.Targets;
 using Handheld;
-using AlraLio.ColorEnumerations;
-using AlraLio.Help.UI;
-using AlraLio.UI;
-using AlraLio.UI.Scalable.Control;
-using AlraLio.UI.Scalable.Form;
-using AlraLio.UI.TigerStudio;
-using AlraLio.UI.TigerStudio.Buttons;
-using AlraLio.Utility;
+using XRite.ColorEnumerations;
+using XRite.Help.UI;
+using XRite.UI;
+using XRite.UI.Scalable.Control;
+using XRite.UI.Scalable.Form;
+using XRite.UI.TigerStudio;
+using XRite.UI.TigerStudio.Buttons;
+using XRite.Utility;
 using GenericGUI;
-using AlraLio.Localization;
+using XRite.Localization;
 
 namespace TarTolEditor.View
 {
@@ -151,9 +151,9 @@ namespace TarTolEditor.View
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmTargetEditor));
-            this._btnSaveCreateAnother = new AlraLio.UI.TigerStudio.Buttons.BtnAction();
-            this._btnCancel = new AlraLio.UI.TigerStudio.Buttons.BtnAction();
-            this._btnSave = new AlraLio.UI.TigerStudio.Buttons.BtnActionHighlighted();
+            this._btnSaveCreateAnother = new XRite.UI.TigerStudio.Buttons.BtnAction();
+            this._btnCancel = new XRite.UI.TigerStudio.Buttons.BtnAction();
+            this._btnSave = new XRite.UI.TigerStudio.Buttons.BtnActionHighlighted();
             this._pnlTargetEditor = new ATSIICore.UI.Targets.PnlTargetEditor();
             this.SuspendLayout();
             // 
@@ -170,9 +170,9 @@ namespace TarTolEditor.View
             this._btnSaveCreateAnother.Selected = false;
             this._btnSaveCreateAnother.TextVerticalCentered = true;
             this._btnSaveCreateAnother.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnSaveCreateAnother.AlraLioFontSize = AlraLio.UI.EFontSize.Regular;
-            this._btnSaveCreateAnother.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
-            this._btnSaveCreateAnother.AlraLioFontType = AlraLio.UI.EFontType.Narrow;
+            this._btnSaveCreateAnother.XRiteFontSize = XRite.UI.EFontSize.Regular;
+            this._btnSaveCreateAnother.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
+            this._btnSaveCreateAnother.XRiteFontType = XRite.UI.EFontType.Narrow;
             this._btnSaveCreateAnother.Click += OnSaveAndCreateAnotherClicked;
             // 
             // _btnCancel
@@ -188,9 +188,9 @@ namespace TarTolEditor.View
             this._btnCancel.Selected = false;
             this._btnCancel.TextVerticalCentered = true;
             this._btnCancel.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnCancel.AlraLioFontSize = AlraLio.UI.EFontSize.Regular;
-            this._btnCancel.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
-            this._btnCancel.AlraLioFontType = AlraLio.UI.EFontType.Narrow;
+            this._btnCancel.XRiteFontSize = XRite.UI.EFontSize.Regular;
+            this._btnCancel.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
+            this._btnCancel.XRiteFontType = XRite.UI.EFontType.Narrow;
             this._btnCancel.Click += OnCancelClicked;
             // 
             // _btnSave
@@ -206,9 +206,9 @@ namespace TarTolEditor.View
             this._btnSave.Selected = false;
             this._btnSave.TextVerticalCentered = true;
             this._btnSave.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnSave.AlraLioFontSize = AlraLio.UI.EFontSize.Regular;
-            this._btnSave.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
-            this._btnSave.AlraLioFontType = AlraLio.UI.EFontType.Narrow;
+            this._btnSave.XRiteFontSize = XRite.UI.EFontSize.Regular;
+            this._btnSave.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
+            this._btnSave.XRiteFontType = XRite.UI.EFontType.Narrow;
             this._btnSave.Click += OnSaveClicked;
             // 
             // _pnlTargetEditor

@@ -6,14 +6,14 @@ using ATSIICore;
 using ATSIICore.Help;
 using ATSIICore.Targets;
 using ATSIICore.UI.Targets;
-using AlraLio.ColorEnumerations;
-using AlraLio.Help.UI;
-using AlraLio.UI;
-using AlraLio.UI.Scalable.Control;
-using AlraLio.UI.Scalable.Form;
-using AlraLio.UI.TigerStudio;
-using AlraLio.UI.TigerStudio.Buttons;
-using AlraLio.Utility;
+using XRite.ColorEnumerations;
+using XRite.Help.UI;
+using XRite.UI;
+using XRite.UI.Scalable.Control;
+using XRite.UI.Scalable.Form;
+using XRite.UI.TigerStudio;
+using XRite.UI.TigerStudio.Buttons;
+using XRite.Utility;
 
 namespace TarTolEditor.View
 {
@@ -93,8 +93,8 @@ namespace TarTolEditor.View
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmTargetOverprintEditor));
-            this._btnSave = new AlraLio.UI.TigerStudio.Buttons.BtnActionHighlighted();
-            this._btnCancel = new AlraLio.UI.TigerStudio.Buttons.BtnAction();
+            this._btnSave = new XRite.UI.TigerStudio.Buttons.BtnActionHighlighted();
+            this._btnCancel = new XRite.UI.TigerStudio.Buttons.BtnAction();
             this._pnlTargetEditor = new ATSIICore.UI.Targets.PnlOverprintEditor();
             this.SuspendLayout();
             // 
@@ -111,9 +111,9 @@ namespace TarTolEditor.View
             this._btnSave.Selected = false;
             this._btnSave.TextVerticalCentered = true;
             this._btnSave.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnSave.AlraLioFontSize = AlraLio.UI.EFontSize.Regular;
-            this._btnSave.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
-            this._btnSave.AlraLioFontType = AlraLio.UI.EFontType.Narrow;
+            this._btnSave.XRiteFontSize = XRite.UI.EFontSize.Regular;
+            this._btnSave.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
+            this._btnSave.XRiteFontType = XRite.UI.EFontType.Narrow;
             this._btnSave.Click += OnSaveClicked;
             // 
             // _btnCancel
@@ -129,9 +129,9 @@ namespace TarTolEditor.View
             this._btnCancel.Selected = false;
             this._btnCancel.TextVerticalCentered = true;
             this._btnCancel.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnCancel.AlraLioFontSize = AlraLio.UI.EFontSize.Regular;
-            this._btnCancel.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
-            this._btnCancel.AlraLioFontType = AlraLio.UI.EFontType.Narrow;
+            this._btnCancel.XRiteFontSize = XRite.UI.EFontSize.Regular;
+            this._btnCancel.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
+            this._btnCancel.XRiteFontType = XRite.UI.EFontType.Narrow;
             this._btnCancel.Click += OnCancelClicked;
             // 
             // _pnlTargetEditor
