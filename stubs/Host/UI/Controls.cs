@@ -80,11 +80,7 @@ namespace XRite.UI.Scalable.Control
         public EFontSize XRiteFontSize
         {
             get => _fontSize;
-            set
-            {
-                _fontSize = value;
-                Font = new Font(Font.FontFamily, (float)value);
-            }
+            set => Font = new Font(Font.FontFamily, (float)(_fontSize = value));
         }
 
         public EFontStyle XRiteFontStyle { get; set; }
@@ -268,11 +264,7 @@ namespace XRite.UI.TigerStudio.Buttons
         public EFontSize XRiteFontSize
         {
             get => _fontSize;
-            set
-            {
-                _fontSize = value;
-                Font = new Font(Font.FontFamily, (float)value);
-            }
+            set => Font = new Font(Font.FontFamily, (float)(_fontSize = value));
         }
 
         public EFontStyle XRiteFontStyle { get; set; }
