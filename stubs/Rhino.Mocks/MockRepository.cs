@@ -80,7 +80,6 @@ namespace Rhino.Mocks
         private class Interceptor : IInterceptor
         {
             private readonly MockRepository _repository;
-            internal readonly Dictionary<string, Delegate> Events = new Dictionary<string, Delegate>();
             internal bool Built;
 
             public Interceptor(MockRepository repository)
@@ -104,23 +103,10 @@ namespace Rhino.Mocks
                     return;
                 }
                 invocation.ReturnValue = _repository.Call(invocation.Proxy, method, invocation.Arguments);
-                bool add = method.Name.StartsWith("add_");
-                if (method.IsSpecialName && (add || method.Name.StartsWith("remove_")))
-                {
-                    string name = EventName(method);
-                    Events.TryGetValue(name, out Delegate handlers);
-                    var handler = (Delegate)invocation.Arguments[0];
-                    Events[name] = add ? Delegate.Combine(handlers, handler) : Delegate.Remove(handlers, handler);
-                }
-            }
-
-            internal static string EventName(MethodInfo accessor)
-            {
-                return accessor.Name.Substring(accessor.Name.IndexOf('_') + 1);
             }
         }
 
-        internal class Expectation : IEventRaiser
+        internal class Expectation
         {
             internal readonly object Mock;
             internal readonly MethodInfo Method;
@@ -151,19 +137,7 @@ namespace Rhino.Mocks
                 var args = _args.Select(a => a == null ? "null" : a is string ? "\"" + a + "\"" : a.ToString());
                 return $"{Method.DeclaringType.Name}.{Method.Name}({string.Join(", ", args)}); {counts}";
             }
-
-            public void Raise(params object[] args)
-            {
-                var interceptor = (Interceptor)((IProxyTargetAccessor)Mock).GetInterceptors()[0];
-                interceptor.Events.TryGetValue(Interceptor.EventName(Method), out Delegate handlers);
-                handlers?.DynamicInvoke(args);
-            }
         }
-    }
-
-    public interface IEventRaiser
-    {
-        void Raise(params object[] args);
     }
 
     public class MethodOptions<T>
@@ -195,9 +169,9 @@ namespace Rhino.Mocks
             return this;
         }
 
-        public IEventRaiser GetEventRaiser()
+        /// <summary>The tests only mark an event subscription with it; they raise no events.</summary>
+        public void GetEventRaiser()
         {
-            return Expectation;
         }
     }
 

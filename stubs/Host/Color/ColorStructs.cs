@@ -19,10 +19,8 @@ namespace XRite.ColorEnumerations.ColorStructs
         }
     }
 
-    [Serializable]
     public struct CIELCHCOORD
     {
-        public double L;
         public double C;
         public double h;
     }

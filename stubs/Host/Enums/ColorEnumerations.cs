@@ -36,21 +36,15 @@ namespace XRite.ColorEnumerations
         StatusE
     }
 
-    /// <summary>The host's modes that decide the default calibration space.</summary>
+    /// <summary>Sets the host's modes; no stand-in here depends on them.</summary>
     public static class CalSpaceTypeUtility
     {
-        public static bool IsCapricornOrZoneControl { get; private set; }
-
-        public static bool IsSpectroEyeEnabled { get; private set; }
-
         public static void SetIsCapricornOrZoneControl(bool value)
         {
-            IsCapricornOrZoneControl = value;
         }
 
         public static void SetSpectroEyeEnabled(bool value)
         {
-            IsSpectroEyeEnabled = value;
         }
     }
 }

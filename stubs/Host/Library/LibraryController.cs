@@ -35,19 +35,19 @@ namespace LibraryUI
         /// <summary>Raised with the name of the action clicked: Create, Edit, Duplicate, Rename, Delete, Import or Export.</summary>
         event Action<string> ActionClicked;
 
-        bool CreateEnabled { get; set; }
+        bool CreateEnabled { set; }
 
-        bool EditEnabled { get; set; }
+        bool EditEnabled { set; }
 
-        bool DuplicateEnabled { get; set; }
+        bool DuplicateEnabled { set; }
 
-        bool RenameEnabled { get; set; }
+        bool RenameEnabled { set; }
 
-        bool DeleteEnabled { get; set; }
+        bool DeleteEnabled { set; }
 
-        bool ImportEnabled { get; set; }
+        bool ImportEnabled { set; }
 
-        bool ExportEnabled { get; set; }
+        bool ExportEnabled { set; }
     }
 
     /// <summary>The row of the seven action buttons, each named after its action.</summary>

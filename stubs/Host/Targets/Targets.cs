@@ -17,8 +17,7 @@ namespace ATSIICore.Targets
     /// <summary>The attributes of a target that have target values and tolerances.</summary>
     public enum EAttributeType
     {
-        DeltaE,
-        Density
+        DeltaE
     }
 
     [Serializable]
@@ -87,10 +86,7 @@ namespace ATSIICore.Targets
             m_densityControl = densityControl;
         }
 
-        public override ETargetType TargetType
-        {
-            get { return ETargetType.INK; }
-        }
+        public override ETargetType TargetType => ETargetType.INK;
 
         public int[] TintPercentages
         {
@@ -128,10 +124,7 @@ namespace ATSIICore.Targets
         {
         }
 
-        public override ETargetType TargetType
-        {
-            get { return ETargetType.PAPER; }
-        }
+        public override ETargetType TargetType => ETargetType.PAPER;
     }
 
     [Serializable]
@@ -142,10 +135,7 @@ namespace ATSIICore.Targets
         {
         }
 
-        public override ETargetType TargetType
-        {
-            get { return ETargetType.OVERPRINT; }
-        }
+        public override ETargetType TargetType => ETargetType.OVERPRINT;
     }
 
     [Serializable]
@@ -156,10 +146,7 @@ namespace ATSIICore.Targets
         {
         }
 
-        public override ETargetType TargetType
-        {
-            get { return ETargetType.OVERPRINT3; }
-        }
+        public override ETargetType TargetType => ETargetType.OVERPRINT3;
     }
 
     [Serializable]
@@ -170,9 +157,6 @@ namespace ATSIICore.Targets
         {
         }
 
-        public override ETargetType TargetType
-        {
-            get { return ETargetType.GRAY_BALANCE; }
-        }
+        public override ETargetType TargetType => ETargetType.GRAY_BALANCE;
     }
 }

@@ -66,8 +66,6 @@ namespace XRite.UI.Scalable.Control
     /// <summary>A label sized to its text.</summary>
     public class ScalableLabel : Label
     {
-        private EFontSize _fontSize;
-
         public ScalableLabel()
         {
             AutoSize = true;
@@ -79,8 +77,7 @@ namespace XRite.UI.Scalable.Control
 
         public EFontSize XRiteFontSize
         {
-            get => _fontSize;
-            set => Font = new Font(Font.FontFamily, (float)(_fontSize = value));
+            set => Font = new Font(Font.FontFamily, (float)value);
         }
 
         public EFontStyle XRiteFontStyle { get; set; }
@@ -243,8 +240,6 @@ namespace XRite.UI.TigerStudio.Buttons
     /// <summary>A flat button that paints its Text over its own fill, whatever colours it is given.</summary>
     public class BtnAction : Button
     {
-        private EFontSize _fontSize;
-
         protected virtual Color Fill => Color.SlateGray;
 
         public Image Icon { get; set; }
@@ -263,8 +258,7 @@ namespace XRite.UI.TigerStudio.Buttons
 
         public EFontSize XRiteFontSize
         {
-            get => _fontSize;
-            set => Font = new Font(Font.FontFamily, (float)(_fontSize = value));
+            set => Font = new Font(Font.FontFamily, (float)value);
         }
 
         public EFontStyle XRiteFontStyle { get; set; }

@@ -36,13 +36,11 @@ namespace XRite.UI.TigerStudio
 
         public string TitleText
         {
-            get => _lblTitle.Text;
             set => Text = _lblTitle.Text = value;
         }
 
         public bool HelpVisible
         {
-            get => _btnHelp.Visible;
             set => _btnHelp.Visible = value;
         }
 
@@ -104,7 +102,6 @@ namespace XRite.UI.TigerStudio
 
         public bool NextVisible
         {
-            get => _btnNext.Visible;
             set => _btnNext.Visible = value;
         }
 

@@ -85,13 +85,11 @@ namespace XRite.Utility
 
         public string InnerText
         {
-            get { return Node.InnerText; }
             set { Node.InnerText = value; }
         }
 
         public string Value
         {
-            get { return Node.Value; }
             set { Node.Value = value; }
         }
 

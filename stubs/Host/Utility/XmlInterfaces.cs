@@ -20,13 +20,13 @@ namespace XRite.Utility
 
     public interface IXmlElement : IXmlNode
     {
-        string InnerText { get; set; }
+        string InnerText { set; }
         IXmlAttributeCollection Attributes { get; }
     }
 
     public interface IXmlAttribute
     {
-        string Value { get; set; }
+        string Value { set; }
     }
 
     public interface IXmlAttributeCollection
@@ -58,7 +58,7 @@ namespace XRite.Utility
 
     public interface IStream
     {
-        long Position { get; set; }
+        long Position { set; }
     }
 
     public interface IStreamFactory
