@@ -144,26 +144,10 @@ namespace ATSIICore.Targets
             return Color.FromArgb((int)Math.Round(rgb[0] * 255), (int)Math.Round(rgb[1] * 255), (int)Math.Round(rgb[2] * 255));
         }
 
-        // sRGB of the colour data's CIELAB value, its white scaled to the sRGB white (D65).
         private static Color DisplayColor(ColorData data)
         {
-            CIELABCOORD lab = data.GetLab(), white = new CIELABCOORD(100, 0, 0);
-            double[] xyz = ColorLib.CIELabToCIEXYZ(ref lab, data.IllumObs);
-            double[] w = ColorLib.CIELabToCIEXYZ(ref white, data.IllumObs);
-            double[] d65 = { 95.047, 100, 108.883 };
-            double[,] m = { { 3.2406, -1.5372, -0.4986 }, { -0.9689, 1.8758, 0.0415 }, { 0.0557, -0.2040, 1.0570 } };
-            int[] rgb = new int[3];
-            for (int i = 0; i < 3; i++)
-            {
-                double v = 0;
-                for (int k = 0; k < 3; k++)
-                {
-                    v += m[i, k] * xyz[k] * d65[k] / w[k] / 100;
-                }
-                v = Math.Max(0, Math.Min(1, v));
-                rgb[i] = (int)Math.Round(255 * (v <= 0.0031308 ? 12.92 * v : 1.055 * Math.Pow(v, 1 / 2.4) - 0.055));
-            }
-            return Color.FromArgb(rgb[0], rgb[1], rgb[2]);
+            CIELABCOORD lab = data.GetLab();
+            return ColorLib.CIELabToSRGB(ref lab, data.IllumObs);
         }
 
         public static TargetColor CreatePaper(string name, TemplateColorGroup group, int plVersion, string plGuid, IEnumerable<ColorData> data)
