@@ -61,7 +61,7 @@ namespace TarTolEditor
 
         void AttachMeasureDialogEvents(INameAndColorData nameAndMeasureDlg)
         {
-            if (_connectionStatus.IsDeviceConnected)
+            if (_connectionStatus.IsDeviceConnected && nameAndMeasureDlg is INameAndMeasureTarget)
             {
                 if (_isCapricorn)
                 {
@@ -73,7 +73,7 @@ namespace TarTolEditor
 
         void DetachMeasureDialogEvents(INameAndColorData nameAndMeasureDlg)
         {
-            if (_connectionStatus.IsDeviceConnected)
+            if (_connectionStatus.IsDeviceConnected && nameAndMeasureDlg is INameAndMeasureTarget)
             {
                 if (_isCapricorn)
                 {

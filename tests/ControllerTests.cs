@@ -63,6 +63,15 @@ namespace TarTolEditor.Tests
         }
 
         [Test]
+        public void ADensityOnlyDeviceCreatesAnInkFromLab()
+        {
+            Start("--density-only", "--handheld", Measurements());
+            Do("Create", Click(Strings("DlgPickTarget.Ink")), Fill("Next", "_edtbxName", "Cyan", "_edtbxM1L", "52"), Click("Save"));
+            CollectionAssert.Contains(Stored("Cyan").TargetColor.ColorDataList.Select(d => d.GetLab().L), 52.0);
+            CollectionAssert.Contains(Targets, "Cyan");
+        }
+
+        [Test]
         public void AHandheldErrorIsShown()
         {
             var file = Path.Combine(_folder, "missing.txt");
