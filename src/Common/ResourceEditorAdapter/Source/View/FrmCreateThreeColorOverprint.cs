@@ -101,11 +101,11 @@ namespace TarTolEditor.View
             _btnHelp.Size = new System.Drawing.Size(44, 44);
 
             // _btnCancel
-            _btnCancel.Location = new System.Drawing.Point(47376);
+            _btnCancel.Location = new System.Drawing.Point(47, 376);
             _btnCancel.Size = new System.Drawing.Size(186, 44);
 
             // _btnNext
-            _btnNext.Location = new System.Drawing.Point(253376);
+            _btnNext.Location = new System.Drawing.Point(253, 376);
             _btnNext.Size = new System.Drawing.Size(186, 44);
 
             // _titleDivider.
