@@ -35,18 +35,18 @@ namespace TarTolEditor
         {
             Target target;
             INameAndColorData nameAndMeasureDlg = _nameAndColorDataFactory.GetNameAndColorData(tarTolModel, loadEventHandler, _isCapricorn);
-            var nameButton = nameAndMeasureDlg.NameUserControl;
+            var nameUserControl = nameAndMeasureDlg.NameUserControl;
 
             AttachMeasureDialogEvents(nameAndMeasureDlg);
 
-            if (_goodItemNameInformationShower.Show(nameButton))
+            if (_goodItemNameInformationShower.Show(nameUserControl))
             {
                 DetachMeasureDialogEvents(nameAndMeasureDlg);
-                var grid1Rows = nameAndMeasureDlg.GetAvailableColorData();
+                var availableColorData = nameAndMeasureDlg.GetAvailableColorData();
 
                 var colorGroup = new TemplateColorGroup() {Name = tarTolModel.GetSelectedColorGroupName()};
 
-                TargetColor newSolidColor = _targetColorUtility.CreateSolid(nameButton.ItemName, colorGroup, grid1Rows);
+                TargetColor newSolidColor = _targetColorUtility.CreateSolid(nameUserControl.ItemName, colorGroup, availableColorData);
 
                 target = tarTolModel.GenerateDefaultTargetInkForTargetColor(newSolidColor);
             }

@@ -208,8 +208,8 @@ namespace TarTolEditor
                 var tarTolModel = m_model as LibraryModelTarTol;
                 if (tarTolModel != null && tarTolModel.IsColorGroupNameSelected())
                 {
-                    var prevSelectedLibraryIndex = ((LibraryModelTarTol) m_model).SelectedLibraryIndex;
-                    ((LibraryModelTarTol) m_model).SelectedLibraryIndex = selectedTargetLibraryIndex;
+                    var prevSelectedLibraryIndex = tarTolModel.SelectedLibraryIndex;
+                    tarTolModel.SelectedLibraryIndex = selectedTargetLibraryIndex;
 
                     var prevParent = m_shower.Parent;
                     m_shower.Parent = owner;
@@ -226,7 +226,7 @@ namespace TarTolEditor
                         }
                     } while (loopAgain);
 
-                    ((LibraryModelTarTol) m_model).SelectedLibraryIndex = prevSelectedLibraryIndex;
+                    tarTolModel.SelectedLibraryIndex = prevSelectedLibraryIndex;
 
                     m_shower.Parent = prevParent;
 
