@@ -16,7 +16,7 @@ namespace TarTolEditor.View
     {
         private readonly IList<ListBoxItem> _listBoxTargetItems = new List<ListBoxItem>();
         private CreateOverprintBusinessLogic _createOverprintBusinessLogic;
-        private int _selectedColorSwatch;
+        private int _selectedColorSwatchIndex;
         private IContainer components;
         private ColorSwatch _colorSwatchColor2;
         private ColorSwatch _colorSwatchOverprint;
@@ -63,10 +63,10 @@ namespace TarTolEditor.View
 
         public void SetModel(CreateOverprintBusinessLogic businessLogic)
         {
-            SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new MethodInvoker(MethodInvokerFunc));
+            SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new MethodInvoker(ApplyModel));
             return;
 
-            void MethodInvokerFunc()
+            void ApplyModel()
             {
                 _createOverprintBusinessLogic = businessLogic;
                 InitTargetList();
@@ -81,9 +81,9 @@ namespace TarTolEditor.View
             _listBoxTargetItems.Clear();
             _lstBox.ClearItems();
 
-            foreach (object containers in _createOverprintBusinessLogic.GetArrIColorContainers())
+            foreach (object container in _createOverprintBusinessLogic.GetArrIColorContainers())
             {
-                _listBoxTargetItems.Add(new ListBoxItem(containers as ITargetColorContainer));
+                _listBoxTargetItems.Add(new ListBoxItem(container as ITargetColorContainer));
             }
 
             _lstBox.AddItems(_listBoxTargetItems);
@@ -92,10 +92,10 @@ namespace TarTolEditor.View
 
         private void SelectCurrentInkWell()
         {
-            _selectedColorSwatch = _createOverprintBusinessLogic.SelectedIndex;
+            _selectedColorSwatchIndex = _createOverprintBusinessLogic.SelectedIndex;
 
             ClearAllSelections();
-            SelectColorSwatch(_selectedColorSwatch);
+            SelectColorSwatch(_selectedColorSwatchIndex);
             Refresh();
         }
 
@@ -131,7 +131,7 @@ namespace TarTolEditor.View
 
         private ColorSwatch GetSelectedColorSwatch()
         {
-            return _selectedColorSwatch == 1 ? _colorSwatchColor2 : _colorSwatchColor1;
+            return _selectedColorSwatchIndex == 1 ? _colorSwatchColor2 : _colorSwatchColor1;
         }
 
         private void OnListBoxItemClicked(ListBoxItem selectedItem)

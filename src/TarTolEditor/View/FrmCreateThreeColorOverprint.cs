@@ -15,7 +15,7 @@ namespace TarTolEditor.View
     {
         private readonly IList<ListBoxItem> _listBoxTargetItems = new List<ListBoxItem>();
         private CreateOverprintBusinessLogic _createOverprintBusinessLogic;
-        private int _selectedColorSwatch;
+        private int _selectedColorSwatchIndex;
         private System.ComponentModel.IContainer components;
         private ScalableListBox _lstBox;
         protected ScalableLabel _lblEquality;
@@ -49,7 +49,7 @@ namespace TarTolEditor.View
         {
             // Form.
             // Values sets back Size/Scale, Layout and Location , that were originaly in
-            // frmOrCreateBalance.resx. TigerStudioForm and FrmEditors changed the values after they called InitializeComponent
+            // FrmCreateThreeColorOverprint.resx. TigerStudioForm and FrmEditors changed the values after they called InitializeComponent
             Size = new System.Drawing.Size(636, 625);
 
             // _lblPerc3.
@@ -144,9 +144,9 @@ namespace TarTolEditor.View
             _lstBox.ClearItems();
 
             // target list
-            foreach (var arrIColorContainer in _createOverprintBusinessLogic.GetArrIColorContainers())
+            foreach (var colorContainer in _createOverprintBusinessLogic.GetArrIColorContainers())
             {
-                _listBoxTargetItems.Add(new ListBoxItem(arrIColorContainer as ITargetColorContainer));
+                _listBoxTargetItems.Add(new ListBoxItem(colorContainer as ITargetColorContainer));
             }
             
             // call list-box to init all items on screen
@@ -188,10 +188,10 @@ namespace TarTolEditor.View
         /// </summary>
         private void SelectCurrentInkWell()
         {
-            _selectedColorSwatch = _createOverprintBusinessLogic.SelectedIndex;
+            _selectedColorSwatchIndex = _createOverprintBusinessLogic.SelectedIndex;
 
             ClearAllSelections();
-            SelectColorSwatch(_selectedColorSwatch);
+            SelectColorSwatch(_selectedColorSwatchIndex);
             Refresh();
         }
 
@@ -278,12 +278,12 @@ namespace TarTolEditor.View
         /// <returns>Selected color swatch.</returns>
         private ColorSwatch GetSelectedColorSwatch()
         {
-            if (_selectedColorSwatch == 0)
+            if (_selectedColorSwatchIndex == 0)
             {
                 return _colorSwatchColor1;
             }
 
-            if (_selectedColorSwatch == 1)
+            if (_selectedColorSwatchIndex == 1)
             {
                 return _colorSwatchColor2;
             }

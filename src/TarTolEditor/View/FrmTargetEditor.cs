@@ -119,8 +119,7 @@ namespace TarTolEditor.View
         {
             _btnSaveCreateAnother.Selected = false;
             _btnSaveCreateAnother.Selected = false;
-            bool result = _pnlTargetEditor.UpdateValues();
-            if (result)
+            if (_pnlTargetEditor.UpdateValues())
             {
                 DialogResult = DialogResult.OK;
                 Close();
