@@ -277,8 +277,7 @@ namespace TarTolEditor.Data
         public virtual Target GetSelectedTarget()
         {
             TargetColor targetColor = GetSelectedTargetColor();
-            Target loadedTarget = m_TargetDataSource.LoadTarget(targetColor.ColorName, targetColor.ColorGroupName);
-            return loadedTarget;
+            return m_TargetDataSource.LoadTarget(targetColor.ColorName, targetColor.ColorGroupName);
         }
 
         /// <summary>

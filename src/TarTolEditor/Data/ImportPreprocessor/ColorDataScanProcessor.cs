@@ -28,8 +28,8 @@ namespace TarTolEditor.Data.ImportPreprocessor
         {
             fieldSearchProcessor.Initialize();
             nodeListProcessor.ScanBody(fieldSearchProcessor, document, item);
-            bool allFieldsArePresent = fieldSearchProcessor.Found("m_darrPolarizedRefls");
-            if (!allFieldsArePresent)
+            bool hasPolarizedRefls = fieldSearchProcessor.Found("m_darrPolarizedRefls");
+            if (!hasPolarizedRefls)
             {
                 IXmlElement newNode = document.CreateElement("m_darrPolarizedRefls");
                 IXmlAttribute xsiNil = document.CreateAttribute("xsi:null", "http://www.w3.org/2001/XMLSchema-instance");
@@ -40,7 +40,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
             }
             else
             {
-                allFieldsArePresent &= document.DoesElementHaveAttribute("m_darrPolarizedRefls", "href");
+                hasPolarizedRefls &= document.DoesElementHaveAttribute("m_darrPolarizedRefls", "href");
             }
 
             if (fieldSearchProcessor.Found("m_darrD65Refls"))
@@ -65,7 +65,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
             if (!fieldSearchProcessor.Found("_densitometricMeasurementCondition"))
             {
                 IXmlElement newNode = document.CreateElement("_densitometricMeasurementCondition");
-                if (allFieldsArePresent)
+                if (hasPolarizedRefls)
                 {
                     //We assume these are already the previous view. From Canvas 5.2.1 and before
                     newNode.InnerText = DeviceMeasurementCondition.M2__NoPol.ToString();

@@ -39,7 +39,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
             {
                 Expect.Call(scanner0.Recurse).Return(false);
                 Expect.Call(body.ChildNodes).Return(nodeList);
-                Expect.Call(((System.Collections.IEnumerable)nodeList).GetEnumerator()).Return(enumerator);
+                Expect.Call(nodeList.GetEnumerator()).Return(enumerator);
                 Expect.Call(enumerator.MoveNext()).Return(true);
                 Expect.Call(enumerator.Current).Return(item);
                 Expect.Call(item.Name).Return("name");
@@ -59,7 +59,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
             {
                 Expect.Call(scanner0.Recurse).Return(false);
                 Expect.Call(body.ChildNodes).Return(nodeList);
-                Expect.Call(((System.Collections.IEnumerable)nodeList).GetEnumerator()).Return(enumerator);
+                Expect.Call(nodeList.GetEnumerator()).Return(enumerator);
                 Expect.Call(enumerator.MoveNext()).Return(true);
                 Expect.Call(enumerator.Current).Return(item);
                 Expect.Call(item.Name).Return("name");
@@ -80,14 +80,14 @@ namespace TarTolEditor.Data.ImportPreprocessor
                 Expect.Call(scanner0.Recurse).Return(true);
                 Expect.Call(scanner0.Recurse).Return(true);
                 Expect.Call(body.ChildNodes).Return(nodeList);
-                Expect.Call(((System.Collections.IEnumerable)nodeList).GetEnumerator()).Return(enumerator);
+                Expect.Call(nodeList.GetEnumerator()).Return(enumerator);
                 Expect.Call(enumerator.MoveNext()).Return(true);
                 Expect.Call(enumerator.Current).Return(item);
                 Expect.Call(item.Name).Return("name");
                 Expect.Call(scanner0.Match("name")).Return(true);
                 Expect.Call(scanner0.Process(item, document)).Return(true);
                 Expect.Call(item.ChildNodes).Return(nodeList2);
-                Expect.Call(((System.Collections.IEnumerable)nodeList2).GetEnumerator()).Return(enumerator2);
+                Expect.Call(nodeList2.GetEnumerator()).Return(enumerator2);
                 Expect.Call(enumerator2.MoveNext()).Return(false);
                 Expect.Call(enumerator.MoveNext()).Return(false);
 
@@ -106,7 +106,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
                 Expect.Call(scanner1.Recurse).Return(false);
 
                 Expect.Call(body.ChildNodes).Return(nodeList);
-                Expect.Call(((System.Collections.IEnumerable)nodeList).GetEnumerator()).Return(enumerator);
+                Expect.Call(nodeList.GetEnumerator()).Return(enumerator);
                 Expect.Call(enumerator.MoveNext()).Return(true);
                 Expect.Call(enumerator.Current).Return(item);
                 Expect.Call(item.Name).Return("name");
