@@ -92,8 +92,10 @@ namespace TarTolEditor.Tests
         public void Create3ColorOverprint()
         {
             Store(Ink("Cyan"), Ink("Magenta"), Ink("Yellow"));
-            Do("Create", Click(Strings("DlgPickTarget.3 Color Overprint")), Click("Cyan", "Magenta", "Yellow", "Next"), Click("Save"));
+            Form pick = null;
+            Do("Create", form => Click(Strings("DlgPickTarget.3 Color Overprint"))(pick = form), Click("Cyan", "Magenta", "Yellow", "Next"), Click("Save"));
             Assert.AreEqual(ETargetType.OVERPRINT3, Stored("Cyan + Magenta + Yellow").TargetType);
+            Assert.IsTrue(pick.IsDisposed, "the type picker is released");
         }
 
         [Test]
@@ -187,6 +189,12 @@ namespace TarTolEditor.Tests
             Answer(() => paper = _host.Controller.LaunchPaperCreateSequence(_host.Form, 1), Click("Cancel"));
             CollectionAssert.AreEqual(new[] { "Cyan", "" }, new[] { ink, paper });
             Assert.IsTrue(File.Exists(Path.Combine(Library, "Cyan.tt")));
+
+            // a target that cannot be stored: the screen's own library is selected again
+            var selected = _host.Model.SelectedLibraryIndex;
+            Directory.CreateDirectory(Path.Combine(Library, "Magenta.tt"));
+            Answer(() => _host.Controller.LaunchSolidInkCreateSequence(_host.Form, 1), Fill("Next", "_edtbxName", "Magenta"), Click("Save"), Read);
+            Assert.AreEqual(selected, _host.Model.SelectedLibraryIndex);
         }
 
         [Test]

@@ -73,7 +73,7 @@ namespace TarTolEditor
 
         void DetachMeasureDialogEvents(INameAndColorData nameAndMeasureDlg)
         {
-            if (_connectionStatus.IsDeviceConnected && nameAndMeasureDlg is INameAndMeasureTarget)
+            if (nameAndMeasureDlg is INameAndMeasureTarget)
             {
                 if (_isCapricorn)
                 {

@@ -216,19 +216,24 @@ namespace TarTolEditor
 
                     Target target;
                     bool loopAgain;
-                    do
+                    try
                     {
-                        loopAgain = false;
-                        target = CreateTargetByType(targetType, tarTolModel);
-                        if (target != null)
+                        do
                         {
-                            loopAgain = EditTarget(target, true);
-                        }
-                    } while (loopAgain);
+                            loopAgain = false;
+                            target = CreateTargetByType(targetType, tarTolModel);
+                            if (target != null)
+                            {
+                                loopAgain = EditTarget(target, true);
+                            }
+                        } while (loopAgain);
+                    }
+                    finally
+                    {
+                        tarTolModel.SelectedLibraryIndex = prevSelectedLibraryIndex;
 
-                    tarTolModel.SelectedLibraryIndex = prevSelectedLibraryIndex;
-
-                    m_shower.Parent = prevParent;
+                        m_shower.Parent = prevParent;
+                    }
 
                     if (target != null)
                     {
@@ -557,7 +562,18 @@ namespace TarTolEditor
                     ((TarTolEditor.View.FrmCreateTargetMeasure) nameAndColorDlg).OnCapricornPaperMeasurement;
 
                 var nuc = nameAndColorDlg.NameUserControl;
-                if (GetGoodItemNameInformation(nuc))
+                bool isGoodName;
+                try
+                {
+                    isGoodName = GetGoodItemNameInformation(nuc);
+                }
+                catch
+                {
+                    RemoveCapricornPaperMeasurementListeners(paperMeasurementListener, nameAndColorDlg);
+                    throw;
+                }
+
+                if (isGoodName)
                 {
                     RemoveCapricornPaperMeasurementListeners(paperMeasurementListener, nameAndColorDlg);
 

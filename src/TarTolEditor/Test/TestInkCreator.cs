@@ -132,7 +132,8 @@ namespace TarTolEditor.Test
             // Create a color, library should look for identical, then show dialog,
             // then get name and color data.
             Expect.Call(_goodShower.Show(nameUserControl)).Return(true);
-            Expect.Call(_connectionStatus.IsDeviceConnected).Return(true);
+            // The device may be disconnected meanwhile: the events are detached all the same.
+            Expect.Call(_connectionStatus.IsDeviceConnected).Return(false).Repeat.Any();
             nameAndMeasureTarget.MeasurePaperEvent -= null;
             LastCall.IgnoreArguments();
             nameAndMeasureTarget.HandheldMeasurementError -= null;
@@ -176,7 +177,6 @@ namespace TarTolEditor.Test
             // Create a color, library should look for identical, then show dialog,
             // then get name and color data.
             Expect.Call(_goodShower.Show(nameUserControl)).Return(true);
-            Expect.Call(_connectionStatus.IsDeviceConnected).Return(true);
             nameAndMeasureTarget.HandheldMeasurementError -= null;
             LastCall.IgnoreArguments().GetEventRaiser();
 
@@ -216,7 +216,10 @@ namespace TarTolEditor.Test
             // Create a color, library should look for identical, then show dialog,
             // then get name and color data.
             Expect.Call(_goodShower.Show(nameUserControl)).Return(true);
-            Expect.Call(_connectionStatus.IsDeviceConnected).Return(false);
+            nameAndMeasureTarget.MeasurePaperEvent -= null;
+            LastCall.IgnoreArguments();
+            nameAndMeasureTarget.HandheldMeasurementError -= null;
+            LastCall.IgnoreArguments();
 
             List<ColorData> colorList = _mocks.CreateMock<List<ColorData>>();
             TargetColor targetColorAsSelected = _mocks.CreateMock<TargetColor>();

@@ -30,9 +30,11 @@ namespace TarTolEditor.UI
 
     public virtual ESelectionType PopupPickTargetType(bool createPaperEnabled)
     {
-      var frmPickTarget = new TarTolEditor.View.FrmPickTargetType(createPaperEnabled);
-      frmPickTarget.ShowDialog();
-      return frmPickTarget.SelectionType;
+      using (var frmPickTarget = new TarTolEditor.View.FrmPickTargetType(createPaperEnabled))
+      {
+        frmPickTarget.ShowDialog();
+        return frmPickTarget.SelectionType;
+      }
     }
   }
 }

@@ -16,6 +16,11 @@ namespace TarTolEditor.Data.ImportPreprocessor
 
         public void ScanBody(IScanProcessor[] scans, IXmlDocument document, IXmlNode body)
         {
+            ScanBody(scans, document, body, new List<IScanProcessor>());
+        }
+
+        private void ScanBody(IScanProcessor[] scans, IXmlDocument document, IXmlNode body, List<IScanProcessor> scansToRemove)
+        {
             var scanList = new List<IScanProcessor>(scans);
             var recurseList = new List<IScanProcessor>(scans);
 
@@ -23,11 +28,9 @@ namespace TarTolEditor.Data.ImportPreprocessor
 
             foreach (IXmlNode node in body.ChildNodes)
             {
-                var scansToRemove = new List<IScanProcessor>();
-
                 foreach (IScanProcessor v in scanList)
                 {
-                    if (v.Match(node.Name))
+                    if (!scansToRemove.Contains(v) && v.Match(node.Name))
                     {
                         if (!v.Process(node, document))
                         {
@@ -40,7 +43,7 @@ namespace TarTolEditor.Data.ImportPreprocessor
                 recurseList.RemoveAll(scan => scansToRemove.Contains(scan));
                 if (recurseList.Count > 0)
                 {
-                    ScanBody(recurseList.ToArray(), document, node);
+                    ScanBody(recurseList.ToArray(), document, node, scansToRemove);
                 }
                 else if (scanList.Count == 0)
                 {

@@ -99,6 +99,38 @@ namespace TarTolEditor.Data.ImportPreprocessor
         }
 
         [Test]
+        public void test_ScanBody_withTerminationInRecursion()
+        {
+            {
+                var nested = Mocks.CreateMock<IXmlNode>();
+                var item2 = Mocks.CreateMock<IXmlNode>();
+                Expect.Call(scanner0.Recurse).Return(true);
+                Expect.Call(scanner0.Recurse).Return(true);
+                Expect.Call(body.ChildNodes).Return(nodeList);
+                Expect.Call(nodeList.GetEnumerator()).Return(enumerator);
+                Expect.Call(enumerator.MoveNext()).Return(true);
+                Expect.Call(enumerator.Current).Return(item);
+                Expect.Call(item.Name).Return("name");
+                Expect.Call(scanner0.Match("name")).Return(true);
+                Expect.Call(scanner0.Process(item, document)).Return(true);
+                Expect.Call(item.ChildNodes).Return(nodeList2);
+                Expect.Call(nodeList2.GetEnumerator()).Return(enumerator2);
+                Expect.Call(enumerator2.MoveNext()).Return(true);
+                Expect.Call(enumerator2.Current).Return(nested);
+                Expect.Call(nested.Name).Return("name");
+                Expect.Call(scanner0.Match("name")).Return(true);
+                Expect.Call(scanner0.Process(nested, document)).Return(false);
+                Expect.Call(enumerator.MoveNext()).Return(true);
+                Expect.Call(enumerator.Current).Return(item2);
+
+                ReplayAndVerify(delegate()
+                {
+                    target.ScanBody(scanner0, document, body);
+                });
+            }
+        }
+
+        [Test]
         public void test_ScanBody_withMultipleProcessors()
         {
             {
